@@ -1,0 +1,40 @@
+using OutlookAddon.Model;
+using RestSharp;
+using RestSharp.Serialization;
+
+namespace OutlookAddon.Client
+{
+    public class HttpClient
+    {
+        private readonly IRestClient _restClient;
+
+        private const string BaseUrl = "https://archive.service.example/api";
+
+        private const string UserAgent = "LandeNex";
+
+        public HttpClient(User currentUser)
+        {
+            _restClient = new RestClient(BaseUrl);
+
+            _restClient.UseSerializer(new JsonNetSerializer());
+            _restClient.UserAgent = UserAgent;
+            _restClient.FollowRedirects = true;
+            _restClient.Authenticator = new DallelinCloudAuthenticator(currentUser);
+        }
+
+        public T CallApi<T>(RestRequest request) where T : new()
+        {
+            var response = _restClient.Execute<T>(request);
+            
+            if (response.ErrorException != null)
+                throw new ApiException(response.ErrorMessage);
+
+            return response.Data;
+        }
+
+        public byte[] DownloadData(RestRequest request)
+        {
+            return _restClient.DownloadData(request);
+        }
+    }
+}
