@@ -31,6 +31,14 @@ namespace OutlookAddon {
     public Microsoft.Office.Tools.Ribbon.RibbonLabel CurrentlyLoadedLabel;
     internal Microsoft.Office.Tools.Ribbon.RibbonBox SearchFieldsButtonsBox;
     internal Microsoft.Office.Tools.Ribbon.RibbonCheckBox CheckBoxFrom;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton AccountSettingsButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton FromDatePickerButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton ToDatePickerButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton NewSearchButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton SaveSearchButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton SearchButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton GetMoreButton;
+    internal Microsoft.Office.Tools.Ribbon.RibbonButton DlAttmntButton;
 
     protected override void Dispose(bool disposing) {
       if(disposing && components != null) {

@@ -1,4 +1,5 @@
 using OutlookAddon.Model;
+using OutlookAddon.Properties;
 using RestSharp;
 using RestSharp.Serialization;
 
@@ -8,7 +9,7 @@ namespace OutlookAddon.Client
     {
         private readonly IRestClient _restClient;
 
-        private const string BaseUrl = "https://archive.service.example/api";
+        private static string BaseUrl => Settings.Default.ServiceUrl;
 
         private const string UserAgent = "LandeNex";
 

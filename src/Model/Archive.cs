@@ -7,7 +7,6 @@ using System.Windows.Forms;
 using Microsoft.Office.Interop.Outlook;
 using OutlookAddon.Model.response;
 using Redemption;
-using CheckBox = Microsoft.Office.Tools.Ribbon.CheckBox;
 using Exception = System.Exception;
 using Settings = OutlookAddon.Properties.Settings;
 using Store = Microsoft.Office.Interop.Outlook.Store;
@@ -35,7 +34,7 @@ namespace OutlookAddon.Model
         public Archive(string folderName)
         {
             _rdoSession = RedemptionLoader.new_RDOSession();
-            _rdoSession.MAPIOBJECT = Globals.ThisAddIn.ThisApplication.Session.MAPIOBJECT;
+            _rdoSession.MAPIOBJECT = Globals.ThisAddIn.Application.Session.MAPIOBJECT;
             _application = Globals.ThisAddIn.Application;
             _olMessageInfoRelation = new Dictionary<string, MessageInfo>();
             _folderName = folderName;
