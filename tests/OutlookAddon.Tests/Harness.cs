@@ -26,6 +26,7 @@ namespace OutlookAddon.Tests
 
         public Harness(string password = "alice-pass", int resultsPerLoad = 2, int tokenLifetime = 3600, Application outlook = null)
         {
+            Assert.NotNull(Settings.Default.CredentialUserName); // loads the settings: Mono's Reset skips those not loaded
             Settings.Default.Reset();
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
