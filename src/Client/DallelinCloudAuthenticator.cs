@@ -28,19 +28,24 @@ namespace OutlookAddon.Client
 
             _authenticationInProgress = true;
 
-            if (_token == null)
+            try
             {
-                _token = ExecuteAuthenticationRequest(client, GetNewTokenRequest());
-                _user.UpdateUserAccountId(_token.AccountId);
+                if (_token == null)
+                {
+                    _token = ExecuteAuthenticationRequest(client, GetNewTokenRequest());
+                    _user.UpdateUserAccountId(_token.AccountId);
+                }
+                else if (_token.IsExpired())
+                {
+                    _token = ExecuteAuthenticationRequest(client, GetNewRefreshTokenRequest());
+                }
+
+                request.AddHeader("Authorization", $"Bearer {_token.AccessToken}");
             }
-            else if (_token.IsExpired())
+            finally
             {
-                _token = ExecuteAuthenticationRequest(client, GetNewRefreshTokenRequest());
+                _authenticationInProgress = false;
             }
-
-            request.AddHeader("Authorization", $"Bearer {_token.AccessToken}");
-
-            _authenticationInProgress = false;
         }
 
         private RestRequest GetNewTokenRequest()

@@ -56,8 +56,8 @@ namespace OutlookAddon.Tests
 
         public List<MailItem> Mails => Host.Mails().ToList();
 
-        /// <summary>Runs typed commands; each window the add-in opens gets the next answer, or is closed.</summary>
-        public void Run(IEnumerable<string> commands, params Action<Form>[] answers)
+        /// <summary>Runs typed commands and gives what they printed; each window the add-in opens gets the next answer, or is closed.</summary>
+        public string Run(IEnumerable<string> commands, params Action<Form>[] answers)
         {
             var pending = new Queue<Action<Form>>(answers);
             var answered = new HashSet<Form>();
@@ -76,15 +76,24 @@ namespace OutlookAddon.Tests
                         form.Close();
                 };
                 timer.Start();
-                foreach (var command in commands)
-                    Assert.Equal("", Host.Execute(command));
+                return string.Join("\n", commands.Select(Host.Execute).Where(output => output != ""));
             }
         }
 
-        public void Run(params string[] commands) => Run(commands, new Action<Form>[0]);
+        public string Run(params string[] commands) => Run(commands, new Action<Form>[0]);
+
+        /// <summary>Fills in the account dialog and presses OK.</summary>
+        public static Action<Form> Account(string email, string password, string resultsPerLoad) => form =>
+        {
+            var dialog = (UserAccountForm) form;
+            dialog.UserNameBox.Text = email;
+            dialog.PasswordBox.Text = password;
+            dialog.ResultsPerLoadList.SelectedItem = resultsPerLoad;
+            dialog.DialogResult = DialogResult.OK;
+        };
 
         /// <summary>A new search for the text in the ticked fields.</summary>
-        public void Search(string text, params string[] fields) =>
+        public string Search(string text, params string[] fields) =>
             Run(new[] {"click NewSearchButton", "type SearchText " + text}.Concat(fields.Select(f => "click " + f)).Concat(new[] {"click SearchButton"}));
 
         public void Dispose() => Service.Dispose();
