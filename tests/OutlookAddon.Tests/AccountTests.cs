@@ -77,7 +77,7 @@ namespace OutlookAddon.Tests
                 addIn.Search("budget", "SubjectCheckBox", "BodyCheckBox");
                 Thread.Sleep(2000);
                 addIn.Run("click GetMoreButton");
-                Assert.Equal("Currently loaded: 4", addIn.Label("CurrentlyLoadedLabel"));
+                Assert.Equal("Currently loaded: 5", addIn.Label("CurrentlyLoadedLabel"));
             }
 
             using (var addIn = new Harness(password: "wrong"))
@@ -88,7 +88,7 @@ namespace OutlookAddon.Tests
 
                 addIn.Run(new[] {"click AccountSettingsButton"}, Harness.Account(Harness.Email, "alice-pass", "10"));
                 addIn.Search("budget", "SubjectCheckBox");
-                Assert.Equal("Currently loaded: 3", addIn.Label("CurrentlyLoadedLabel"));
+                Assert.Equal("Currently loaded: 4", addIn.Label("CurrentlyLoadedLabel"));
             }
         }
     }

@@ -24,7 +24,7 @@ namespace OutlookAddon.Tests
     {
         public const string Email = "alice@example.test";
 
-        public Harness(string password = "alice-pass", int resultsPerLoad = 2, int tokenLifetime = 3600, Application outlook = null)
+        public Harness(string password = "alice-pass", int resultsPerLoad = 3, int tokenLifetime = 3600, Application outlook = null)
         {
             Assert.NotNull(Settings.Default.CredentialUserName); // loads the settings: Mono's Reset skips those not loaded
             Settings.Default.Reset();

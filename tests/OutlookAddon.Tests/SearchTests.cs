@@ -17,22 +17,22 @@ namespace OutlookAddon.Tests
                 addIn.Search("budget", "SubjectCheckBox", "BodyCheckBox");
 
                 Assert.Equal("Archive Search", addIn.Host.Outlook.ActiveExplorer().CurrentFolder.Name);
-                Assert.Equal(new[] {"Contract renewal", "Budget 2022 draft"}, addIn.Mails.Select(m => m.Subject));
+                Assert.Equal(new[] {"Contract renewal", "Budget 2022 draft", "Re: Budget 2019"}, addIn.Mails.Select(m => m.Subject));
                 var mail = addIn.Mails[1];
                 Assert.Equal("bob@example.test", mail.SenderName);
                 Assert.Equal(new DateTime(2022, 1, 17, 10, 0, 0, DateTimeKind.Utc).ToLocalTime(), mail.ReceivedTime);
                 Assert.True(mail.UnRead);
                 Assert.Equal(new[] {0}, mail.Attachments.Cast<Microsoft.Office.Interop.Outlook.Attachment>().Select(a => a.Size));
-                Assert.Equal("Total messages: 4", addIn.Label("TotalResultsLabel"));
-                Assert.Equal("Currently loaded: 2", addIn.Label("CurrentlyLoadedLabel"));
+                Assert.Equal("Total messages: 5", addIn.Label("TotalResultsLabel"));
+                Assert.Equal("Currently loaded: 3", addIn.Label("CurrentlyLoadedLabel"));
                 Assert.False(addIn.Control<RibbonButton>("SearchButton").Visible);
                 Assert.True(addIn.Control<RibbonButton>("GetMoreButton").Visible && addIn.Control<RibbonButton>("GetMoreButton").Enabled);
                 Assert.False(addIn.Control<RibbonEditBox>("SearchText").Enabled);
 
                 addIn.Run("click GetMoreButton");
 
-                Assert.Equal(new[] {"Contract renewal", "Budget 2022 draft", "Re: Budget 2019", "Budget 2019"}, addIn.Mails.Select(m => m.Subject));
-                Assert.Equal("Currently loaded: 4", addIn.Label("CurrentlyLoadedLabel"));
+                Assert.Equal(new[] {"Contract renewal", "Budget 2022 draft", "Re: Budget 2019", "Budget 2019", "Budget questions"}, addIn.Mails.Select(m => m.Subject));
+                Assert.Equal("Currently loaded: 5", addIn.Label("CurrentlyLoadedLabel"));
                 Assert.False(addIn.Control<RibbonButton>("GetMoreButton").Enabled);
                 Assert.False(addIn.Control<RibbonButton>("SearchButton").Enabled);
             }
@@ -70,7 +70,7 @@ namespace OutlookAddon.Tests
             {
                 addIn.Run("click NewSearchButton", "type SearchText budget", "click SubjectCheckBox", "click AttachmentCheckBox",
                     "click CheckBoxFrom", "type EditBoxFrom 2019-01-01", "click SearchButton");
-                Assert.Equal(2, addIn.Mails.Count);
+                Assert.Equal(3, addIn.Mails.Count);
                 addIn.Run("click NewSearchButton");
 
                 Assert.Empty(addIn.Mails);
@@ -86,18 +86,18 @@ namespace OutlookAddon.Tests
                 Assert.False(addIn.Control<RibbonButton>("NewSearchButton").Enabled);
 
                 addIn.Run("type SearchText budget", "click SubjectCheckBox", "click SearchButton");
-                Assert.Equal("Currently loaded: 2", addIn.Label("CurrentlyLoadedLabel"));
+                Assert.Equal("Currently loaded: 3", addIn.Label("CurrentlyLoadedLabel"));
             }
         }
 
         [Theory]
         [InlineData("budget", "SenderCheckBox", "", "", "")]
-        [InlineData("budget", "BodyCheckBox", "", "", "Contract renewal|Budget 2022 draft|Budget 2019")]
+        [InlineData("budget", "BodyCheckBox", "", "", "Contract renewal|Budget 2022 draft|Budget 2019|Budget questions")]
         [InlineData("budget", "AttachmentCheckBox", "", "", "Budget 2022 draft|Budget 2019")]
         [InlineData("carol", "RecipientsCheckBox", "", "", "Lunch on Friday?|Re: Budget 2019")]
         [InlineData("carol", "SenderCheckBox", "", "", "Re: Lunch on Friday?|Holiday photos")]
         [InlineData("budget", "SubjectCheckBox BodyCheckBox", "2020-01-01", "", "Contract renewal|Budget 2022 draft")]
-        [InlineData("budget", "SubjectCheckBox BodyCheckBox", "", "2019-12-31", "Re: Budget 2019|Budget 2019")]
+        [InlineData("budget", "SubjectCheckBox BodyCheckBox", "", "2019-12-31", "Re: Budget 2019|Budget 2019|Budget questions")]
         [InlineData("re:", "SubjectCheckBox", "2019-06-01", "2023-12-31", "Re: Lunch on Friday?")]
         public void SearchSendsTheTickedFieldsAndTheDateRange(string text, string fields, string from, string to, string expected)
         {
