@@ -28,24 +28,19 @@ namespace OutlookAddon.Client
 
             _authenticationInProgress = true;
 
-            try
+            if (_token == null)
             {
-                if (_token == null)
-                {
-                    _token = ExecuteAuthenticationRequest(client, GetNewTokenRequest());
-                    _user.UpdateUserAccountId(_token.AccountId);
-                }
-                else if (_token.IsExpired())
-                {
-                    _token = ExecuteAuthenticationRequest(client, GetNewRefreshTokenRequest());
-                }
+                _token = ExecuteAuthenticationRequest(client, GetNewTokenRequest());
+                _user.UpdateUserAccountId(_token.AccountId);
+            }
+            else if (_token.IsExpired())
+            {
+                _token = ExecuteAuthenticationRequest(client, GetNewRefreshTokenRequest());
+            }
 
-                request.AddHeader("Authorization", $"Bearer {_token.AccessToken}");
-            }
-            finally
-            {
-                _authenticationInProgress = false;
-            }
+            request.AddHeader("Authorization", $"Bearer {_token.AccessToken}");
+
+            _authenticationInProgress = false;
         }
 
         private RestRequest GetNewTokenRequest()
@@ -76,7 +71,10 @@ namespace OutlookAddon.Client
             var response = client.Execute<JwtToken>(request);
 
             if (response.Data == null)
+            {
+                _authenticationInProgress = false;
                 throw new ApiException("Error during authentication");
+            }
 
             return response.Data;
         }

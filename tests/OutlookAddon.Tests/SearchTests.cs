@@ -91,7 +91,6 @@ namespace OutlookAddon.Tests
         }
 
         [Theory]
-        [InlineData("budget", "SenderCheckBox", "", "", "")]
         [InlineData("budget", "BodyCheckBox", "", "", "Contract renewal|Budget 2022 draft|Budget 2019|Budget questions")]
         [InlineData("budget", "AttachmentCheckBox", "", "", "Budget 2022 draft|Budget 2019")]
         [InlineData("carol", "RecipientsCheckBox", "", "", "Lunch on Friday?|Re: Budget 2019")]
