@@ -26,7 +26,7 @@ namespace OutlookAddon.Tests
 
         public Harness(string password = "alice-pass", int resultsPerLoad = 3, int tokenLifetime = 3600, Application outlook = null)
         {
-            Assert.NotNull(Settings.Default.CredentialUserName); // loads the settings: Mono's Reset skips those not loaded
+            _ = Settings.Default.NumPerPage; // loads the settings: Mono's Reset skips those not loaded yet
             Settings.Default.Reset();
             var listener = new TcpListener(IPAddress.Loopback, 0);
             listener.Start();
