@@ -191,15 +191,21 @@ namespace OutlookAddon {
     }
 
     private void GetMoreButton_Click(object sender, RibbonControlEventArgs e) {
-      var info = _searchController.GetNextPage();
-      UpdateResultCounters(info.NumOfReturnedItems, info.Total);
+      try {
+        var info = _searchController.GetNextPage();
+        UpdateResultCounters(info.NumOfReturnedItems, info.Total);
+      } catch(Exception ex) {
+        Logger.Error("Error executing the search! Error message: " + ex.Message, ex);
+        MessageBox.Show(@"Error while executing the search!", @"Archive Search", MessageBoxButtons.OK,
+          MessageBoxIcon.Error);
+      }
     }
 
 
     private void AccountSettingsButton_Click(object sender, RibbonControlEventArgs e) {
       var user = _userSettingsController.GetCurrentUser();
 
-      var dialog = new UserAccountForm{
+      using var dialog = new UserAccountForm{
         UserNameBox = {Text = user.Email},
         PasswordBox = {Text = ""},
         ResultsPerLoadList = {
@@ -253,7 +259,7 @@ namespace OutlookAddon {
     /// 1970-01-01 to today, in a picker opened at the mouse.
     /// </summary>
     private static string SelectDate(string existingDate) {
-      var dateTimePicker = new DatePicker {Location = Control.MousePosition, StartPosition = FormStartPosition.Manual};
+      using var dateTimePicker = new DatePicker {Location = Control.MousePosition, StartPosition = FormStartPosition.Manual};
 
       var selected = ParseDate(existingDate, true);
 

@@ -27,15 +27,20 @@ namespace OutlookAddon.Client
         {
             var response = _restClient.Execute<T>(request);
             
-            if (response.ErrorException != null)
-                throw new ApiException(response.ErrorMessage);
+            if (response.ErrorException != null || !response.IsSuccessful)
+                throw new ApiException(response.ErrorMessage ?? response.StatusDescription);
 
             return response.Data;
         }
 
         public byte[] DownloadData(RestRequest request)
         {
-            return _restClient.DownloadData(request);
+            var response = _restClient.Execute(request);
+
+            if (!response.IsSuccessful)
+                throw new ApiException(response.ErrorMessage ?? response.StatusDescription);
+
+            return response.RawBytes;
         }
     }
 }

@@ -205,7 +205,7 @@ namespace OutlookAddon.Model
                 if (!attachmentView.FileName.Equals(attachment.Name)) 
                     continue;
                 
-                var filePath = Path.Combine(Path.GetTempPath(), attachment.Name);
+                var filePath = Path.Combine(Path.GetTempPath(), Path.GetFileName(attachment.Name));
                 
                 File.WriteAllBytes(filePath, attachmentContent);
                 attachmentView.Delete();

@@ -1,4 +1,6 @@
+using System;
 using System.Linq;
+using ArchiveService;
 using Microsoft.Office.Interop.Outlook;
 using Microsoft.Office.Tools.Ribbon;
 using Xunit;
@@ -49,6 +51,12 @@ namespace OutlookAddon.Tests
         {
             using (var addIn = new Harness())
             {
+                addIn.Search("offsite", "SubjectCheckBox");
+                addIn.Run("select 1", "click DlAttmntButton");
+                Assert.Equal(OlBodyFormat.olFormatHTML, addIn.Mails[0].BodyFormat);
+                Assert.Equal("agenda.txt 12", Attachments(addIn.Mails[0]));
+                Assert.Empty(addIn.Shown);
+
                 addIn.Search("holiday", "SubjectCheckBox");
                 Assert.Equal("cancelled", addIn.Run("select 1", "open 2"));
                 Assert.Equal(new[] {"Attachment not yet downloaded. Please download using the Download Attachment button on the Archive Tab."}, addIn.Shown);
@@ -65,9 +73,12 @@ namespace OutlookAddon.Tests
                     .OrderBy(a => a.FileName).Select(a => $"{a.FileName} {a.Size}")));
                 Assert.Single(addIn.Shown);
 
+                var port = new Uri(addIn.Service.BaseUrl).Port;
                 addIn.Service.Dispose();
                 addIn.Run("click DlAttmntButton");
-                Assert.Equal("Error while downloading the attachments!", addIn.Shown.Last());
+                using (new ArchiveServer(port, 3600)) // restarted, it no longer knows the add-in's token
+                    addIn.Run("click DlAttmntButton");
+                Assert.Equal(Enumerable.Repeat("Error while downloading the attachments!", 2), addIn.Shown.Skip(1));
             }
         }
     }

@@ -1,3 +1,4 @@
+using System;
 using System.Collections.Generic;
 using Newtonsoft.Json;
 using OutlookAddon.Client.Json;
@@ -46,7 +47,7 @@ namespace OutlookAddon.Model.response
 
         public bool IsMessageBodyHtml()
         {
-            return Body.Contains("<html>");
+            return Body.IndexOf("<html", StringComparison.OrdinalIgnoreCase) >= 0;
         }
     }
 }
