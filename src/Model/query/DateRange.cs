@@ -20,17 +20,17 @@ namespace OutlookAddon.Model.query
        
         public static DateRange fromString(string from, string to)
         {
-            var toParsed = DateTime.MinValue;
-            var fromParsed = DateTime.MaxValue;
+            var fromParsed = DateTime.MinValue;
+            var toParsed = DateTime.MaxValue;
 
             if (!from.Equals("Forever"))
-                DateTime.TryParseExact(from, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out toParsed);
+                DateTime.TryParseExact(from, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out fromParsed);
             
             if(!to.Equals("Forever"))
-                DateTime.TryParseExact(to, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out fromParsed);
+                DateTime.TryParseExact(to, DateFormat, CultureInfo.InvariantCulture, DateTimeStyles.None, out toParsed);
            
-            return new DateRange(from.Equals("Forever") ? (DateTime?) null : (DateTime?) toParsed.ToUniversalTime(),
-                to.Equals("Forever") ? (DateTime?) null : (DateTime?) fromParsed.ToUniversalTime());
+            return new DateRange(from.Equals("Forever") ? (DateTime?) null : fromParsed.ToUniversalTime(),
+                to.Equals("Forever") ? (DateTime?) null : toParsed.ToUniversalTime());
         }
     }
 }
