@@ -12,7 +12,7 @@ namespace OutlookAddon.Model
         {
             foreach (Store store in _application.Session.Stores)
             {
-                if (DetectCommunicaGateStore(_rdoSession.GetStoreFromID(store.StoreID)))
+                if (DetectCommuniGateStore(_rdoSession.GetStoreFromID(store.StoreID)))
                     SetSearchFolder(store.GetRootFolder());
             }
 

@@ -42,7 +42,7 @@ namespace OutlookAddon.Model
             InitializeArchive();
         }
 
-        private bool DetectCommunicaGateStore(RDOStore store)
+        private bool DetectCommuniGateStore(RDOStore store)
         {
             if (store.StoreKind == TxStoreKind.skPrimaryExchangeMailbox || store.StoreKind == TxStoreKind.skDelegateExchangeMailbox)
                 if (store.Default)
