@@ -200,15 +200,15 @@ namespace OutlookAddon.Model
 
         public void AddDownloadedAttachmentToSelectedMessage(byte[] attachmentContent, AttachmentView attachment)
         {
-            foreach (Attachment attachmentView in _selectedOutlookMailItem.Attachments)
+            foreach (Attachment mailAttachment in _selectedOutlookMailItem.Attachments)
             {
-                if (!attachmentView.FileName.Equals(attachment.Name)) 
+                if (!mailAttachment.FileName.Equals(attachment.Name)) 
                     continue;
                 
                 var filePath = Path.Combine(Path.GetTempPath(), Path.GetFileName(attachment.Name));
                 
                 File.WriteAllBytes(filePath, attachmentContent);
-                attachmentView.Delete();
+                mailAttachment.Delete();
                 _selectedOutlookMailItem.Attachments.Add(filePath, Type.Missing, Type.Missing, attachment.Name);
                 File.Delete(filePath);
                 _selectedOutlookMailItem.Save();
