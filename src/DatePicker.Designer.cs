@@ -5,7 +5,7 @@ namespace OutlookAddon
         private System.ComponentModel.IContainer components = null;
         internal System.Windows.Forms.MonthCalendar Month_Calendar;
         private System.Windows.Forms.Button OKButton;
-        private System.Windows.Forms.Button CancelButton_;
+        private System.Windows.Forms.Button CancelDialogButton;
 
         protected override void Dispose(bool disposing)
         {
@@ -20,7 +20,7 @@ namespace OutlookAddon
         {
             this.Month_Calendar = new System.Windows.Forms.MonthCalendar();
             this.OKButton = new System.Windows.Forms.Button();
-            this.CancelButton_ = new System.Windows.Forms.Button();
+            this.CancelDialogButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // Month_Calendar
@@ -38,23 +38,23 @@ namespace OutlookAddon
             this.OKButton.TabIndex = 1;
             this.OKButton.Text = "OK";
             // 
-            // CancelButton_
+            // CancelDialogButton
             // 
-            this.CancelButton_.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CancelButton_.Location = new System.Drawing.Point(90, 180);
-            this.CancelButton_.Name = "CancelButton_";
-            this.CancelButton_.Size = new System.Drawing.Size(75, 23);
-            this.CancelButton_.TabIndex = 2;
-            this.CancelButton_.Text = "Cancel";
+            this.CancelDialogButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CancelDialogButton.Location = new System.Drawing.Point(90, 180);
+            this.CancelDialogButton.Name = "CancelDialogButton";
+            this.CancelDialogButton.Size = new System.Drawing.Size(75, 23);
+            this.CancelDialogButton.TabIndex = 2;
+            this.CancelDialogButton.Text = "Cancel";
             // 
             // DatePicker
             // 
             this.AcceptButton = this.OKButton;
-            this.CancelButton = this.CancelButton_;
+            this.CancelButton = this.CancelDialogButton;
             this.ClientSize = new System.Drawing.Size(250, 212);
             this.Controls.Add(this.Month_Calendar);
             this.Controls.Add(this.OKButton);
-            this.Controls.Add(this.CancelButton_);
+            this.Controls.Add(this.CancelDialogButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedToolWindow;
             this.Name = "DatePicker";
             this.Text = "Select Date";

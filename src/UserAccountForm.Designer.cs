@@ -10,7 +10,7 @@ namespace OutlookAddon
         internal System.Windows.Forms.TextBox PasswordBox;
         internal System.Windows.Forms.ComboBox ResultsPerLoadList;
         private System.Windows.Forms.Button OKButton;
-        private System.Windows.Forms.Button CancelButton_;
+        private System.Windows.Forms.Button CancelDialogButton;
 
         protected override void Dispose(bool disposing)
         {
@@ -30,7 +30,7 @@ namespace OutlookAddon
             this.PasswordBox = new System.Windows.Forms.TextBox();
             this.ResultsPerLoadList = new System.Windows.Forms.ComboBox();
             this.OKButton = new System.Windows.Forms.Button();
-            this.CancelButton_ = new System.Windows.Forms.Button();
+            this.CancelDialogButton = new System.Windows.Forms.Button();
             this.SuspendLayout();
             // 
             // UserNameLabel
@@ -87,19 +87,19 @@ namespace OutlookAddon
             this.OKButton.TabIndex = 3;
             this.OKButton.Text = "OK";
             // 
-            // CancelButton_
+            // CancelDialogButton
             // 
-            this.CancelButton_.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.CancelButton_.Location = new System.Drawing.Point(273, 110);
-            this.CancelButton_.Name = "CancelButton_";
-            this.CancelButton_.Size = new System.Drawing.Size(75, 23);
-            this.CancelButton_.TabIndex = 4;
-            this.CancelButton_.Text = "Cancel";
+            this.CancelDialogButton.DialogResult = System.Windows.Forms.DialogResult.Cancel;
+            this.CancelDialogButton.Location = new System.Drawing.Point(273, 110);
+            this.CancelDialogButton.Name = "CancelDialogButton";
+            this.CancelDialogButton.Size = new System.Drawing.Size(75, 23);
+            this.CancelDialogButton.TabIndex = 4;
+            this.CancelDialogButton.Text = "Cancel";
             // 
             // UserAccountForm
             // 
             this.AcceptButton = this.OKButton;
-            this.CancelButton = this.CancelButton_;
+            this.CancelButton = this.CancelDialogButton;
             this.ClientSize = new System.Drawing.Size(360, 145);
             this.Controls.Add(this.UserNameLabel);
             this.Controls.Add(this.PasswordLabel);
@@ -108,7 +108,7 @@ namespace OutlookAddon
             this.Controls.Add(this.PasswordBox);
             this.Controls.Add(this.ResultsPerLoadList);
             this.Controls.Add(this.OKButton);
-            this.Controls.Add(this.CancelButton_);
+            this.Controls.Add(this.CancelDialogButton);
             this.FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
