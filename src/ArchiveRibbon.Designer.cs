@@ -349,7 +349,7 @@ namespace OutlookAddon {
       this.AllAttmntsCheckBox.Enabled = false;
       this.AllAttmntsCheckBox.Label = "All attachments";
       this.AllAttmntsCheckBox.Name = "AllAttmntsCheckBox";
-      this.AllAttmntsCheckBox.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.AllAttmntscheckBox_Click);
+      this.AllAttmntsCheckBox.Click += new Microsoft.Office.Tools.Ribbon.RibbonControlEventHandler(this.AllAttmntsCheckBox_Click);
       // 
       // DlAttmntDropDown
       // 

@@ -320,7 +320,7 @@ namespace OutlookAddon {
       }
     }
 
-    private void AllAttmntscheckBox_Click(object sender, RibbonControlEventArgs e) {
+    private void AllAttmntsCheckBox_Click(object sender, RibbonControlEventArgs e) {
       DlAttmntDropDown.Enabled = !AllAttmntsCheckBox.Checked;
     }
 
